@@ -1,6 +1,5 @@
 using Microsoft.Security.Application;
 using System.Data;
-using System.Text;
 using System.Web;
 
 namespace InformationSecurityDefenseFramework20
