@@ -48,7 +48,7 @@ namespace InformationSecurityDefenseFramework20
         }
 
         /// <summary>
-        /// 按编码方式处理DataTable，目前数据原样返回
+        /// 按编码方式处理DataTable，将其中的字符串逐个进行编码
         /// </summary>
         public static DataTable XSSHtmlEncode_20_DT(DataTable tmpDT, int tmpReturnWay = 0)
         {
@@ -59,9 +59,17 @@ namespace InformationSecurityDefenseFramework20
                     switch (tmpReturnWay)
                     {
                         case 0: //微软-AntiXSS
-
-                            break;
                         case 1: //.net自带
+                            foreach (DataRow tmpRow in tmpDT.Rows)
+                            {
+                                foreach (DataColumn tmpColumn in tmpDT.Columns)
+                                {
+                                    if (tmpRow[tmpColumn] is string)
+                                    {
+                                        tmpRow[tmpColumn] = XSSHtmlEncode_20(tmpRow[tmpColumn], tmpReturnWay);
+                                    }
+                                }
+                            }
                             break;
                         default:
                             return tmpDT;

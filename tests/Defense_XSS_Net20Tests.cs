@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using System.Web;
 using InformationSecurityDefenseFramework20;
@@ -21,6 +22,20 @@ namespace Tests
             Assert.Equal("", Defense_XSS_Net20.XSSHtmlEncode_20("<b>", 1));
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
             Assert.Equal("&lt;b&gt;", Defense_XSS_Net20.XSSHtmlEncode_20("<b>", 1));
+        }
+
+        [Fact]
+        public void DT_EncodesStringCells()
+        {
+            DataTable tmpDT = new DataTable();
+            tmpDT.Columns.Add("Name", typeof(string));
+            tmpDT.Columns.Add("Age", typeof(int));
+            tmpDT.Rows.Add("<b>Tom</b>", 1);
+            tmpDT.Rows.Add(null, 2);
+            Assert.Same(tmpDT, Defense_XSS_Net20.XSSHtmlEncode_20_DT(tmpDT));
+            Assert.Equal("&lt;b&gt;Tom&lt;/b&gt;", tmpDT.Rows[0][0]);
+            Assert.Equal(System.DBNull.Value, tmpDT.Rows[1][0]);
+            Assert.Equal(1, tmpDT.Rows[0][1]);
         }
     }
 }
