@@ -10,7 +10,7 @@ namespace InformationSecurityDefenseFramework20
     public static class Defense_XSS_Net20
     {
         /// <summary>
-        /// 可以使用Encoder.HtmlEncode或者HttpContext.Current.Server.HtmlEncode方法，将字符串进行编码
+        /// 可以使用Encoder.HtmlEncode或者HttpUtility.HtmlEncode方法，将字符串进行编码
         /// </summary>
         public static string XSSHtmlEncode_20(object tmpString, int tmpReturnWay = 0)
         {
@@ -26,7 +26,7 @@ namespace InformationSecurityDefenseFramework20
                             result = Encoder.HtmlEncode(tmpString.ToString());
                             break;
                         case 1: //.net自带
-                            result = HttpContext.Current.Server.HtmlEncode(tmpString.ToString());
+                            result = HttpUtility.HtmlEncode(tmpString.ToString());
                             break;
                         default:
                             result = tmpString.ToString();
@@ -64,7 +64,7 @@ namespace InformationSecurityDefenseFramework20
                             {
                                 foreach (DataColumn tmpColumn in tmpDT.Columns)
                                 {
-                                    if (tmpRow[tmpColumn] is string)
+                                    if (tmpRow[tmpColumn] is string && string.IsNullOrEmpty(tmpColumn.Expression))
                                     {
                                         tmpRow[tmpColumn] = XSSHtmlEncode_20(tmpRow[tmpColumn], tmpReturnWay);
                                     }
